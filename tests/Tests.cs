@@ -11,7 +11,7 @@ class Tests
 		TextWriter oOut = Console.Out;
 		StringWriter oListing = new StringWriter();
 		Console.SetOut(oListing);
-		MergeTool.MainClass.Main20120901(null);
+		MergeTool.MainClass.MainConsole(null);
 		int intFailed = oListing.ToString().Replace("=", "").EndsWith("File 1\n" + strFile1 + "\n\n\n\nFile 2\n" + strFile2) ? 0 : 1;
 		FrmUnconflict oUC = new FrmUnconflict();
 		oUC.diffFiles();

@@ -10,7 +10,7 @@ namespace MergeTool
 {
 	class MainClass 
 	{
-		public static void Main20120901(String[] args)
+		public static void MainConsole(String[] args)
 		{
 			String strTemp = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 			
