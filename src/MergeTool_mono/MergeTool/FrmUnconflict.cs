@@ -9,9 +9,9 @@ namespace org.ixsadex.unconflict.gui
 	{
 		public void diffFiles()
 		{
-			String strTemp = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Projects/unconflict/MergeTool/testFile";
+			String strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Projects/unconflict/MergeTool/testFile";
 			Engine oEngine = new Engine(true, true);
-			FileToDiff[] arrFiles = { oEngine.processFile(new FileToDiff(strTemp + "1.txt")), oEngine.processFile(new FileToDiff(strTemp + "2.txt")) };
+			FileToDiff[] arrFiles = { oEngine.processFile(new FileToDiff(strPath + "1.txt")), oEngine.processFile(new FileToDiff(strPath + "2.txt")) };
 			oEngine.diffFiles(arrFiles);
 			SetClientSizeCore(800, 400);
 			for (int i = 0; i < 2; i++)

@@ -12,11 +12,11 @@ namespace MergeTool
 	{
 		public static void MainConsole(String[] args)
 		{
-			String strTemp = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+			String strHome = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 			
-			String strPath1 = strTemp + "/Projects/unconflict/MergeTool/testFile1.txt";
+			String strPath1 = strHome + "/Projects/unconflict/MergeTool/testFile1.txt";
 			
-			String strPath2 = strTemp + "/Projects/unconflict/MergeTool/testFile2.txt";
+			String strPath2 = strHome + "/Projects/unconflict/MergeTool/testFile2.txt";
 			
 			Console.WriteLine(strPath1);
 
